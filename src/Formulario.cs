@@ -964,9 +964,9 @@ namespace Electronica
 			if(radioNorm.Checked == true)
 			{
 				tipo = (String)this.comboValores.Items[this.comboValores.SelectedIndex];
-				// Parsed with the current culture. The list entries use a comma as decimal
-				// separator, so "2,2" reads as 2.2 only where the culture's separator is a comma.
-				valor = float.Parse(tipo);
+				// The list entries use a comma as decimal separator, so they are parsed with a
+				// culture that has one, whatever the machine's culture.
+				valor = float.Parse(tipo, new System.Globalization.CultureInfo("es-ES"));
 			}
 			else
 			{

@@ -3,6 +3,7 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
 using Xunit;
@@ -74,6 +75,12 @@ namespace Electronica.Tests
 			Pulsar(formulario, "btBuscar");
 		}
 
+		private static String[] Conversion(Formulario formulario)
+		{
+			String[] etiquetas = { "lbPico", "lbNano", "lbMicro", "lbMili", "lbFaradio" };
+			return Array.ConvertAll(etiquetas, etiqueta => Campo<Label>(formulario, etiqueta).Text);
+		}
+
 		[Fact]
 		public void BuscarListaLosTransistoresQueCoinciden()
 		{
@@ -134,6 +141,33 @@ namespace Electronica.Tests
 				Banda(formulario, "radPlata", "bt3");
 				Pulsar(formulario, "btCalcular");
 				Assert.Equal("0" + coma + "82 Ohm ±1%", Campo<Label>(formulario, "lbCantidad").Text);
+			}
+		}
+
+		[Fact]
+		public void ConvertirLeeLaListaConComaYElValorEscrito()
+		{
+			CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+			try
+			{
+				using(Formulario formulario = Abrir())
+				{
+					Campo<ComboBox>(formulario, "comboTipo").SelectedItem = "Ceramico";
+					Campo<ComboBox>(formulario, "comboValores").SelectedItem = "2,2";
+					Campo<ComboBox>(formulario, "comboUnidad").SelectedItem = "nF";
+					Pulsar(formulario, "btConvertir");
+					Assert.Equal(new String[] { "2200 pF", "2.2 nF", "0.0022 µF", "2.2E-06 mF", "2.2E-09 F" }, Conversion(formulario));
+					Campo<RadioButton>(formulario, "radioCualquier").Checked = true;
+					Campo<TextBox>(formulario, "txtValor").Text = "4.7";
+					Campo<ComboBox>(formulario, "comboUnidad").SelectedItem = "µF";
+					Pulsar(formulario, "btConvertir");
+					Assert.Equal(new String[] { "4700000 pF", "4700 nF", "4.7 µF", "0.0047 mF", "4.7E-06 F" }, Conversion(formulario));
+				}
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = cultura;
 			}
 		}
 
