@@ -961,6 +961,12 @@ namespace Electronica
 		{
 			float valor = 0;
 			String tipo;
+			// With no type chosen the value and unit lists are still empty.
+			if(radioNorm.Checked == true && this.comboTipo.SelectedIndex == -1)
+			{
+				MessageBox.Show("Elige antes el tipo de condensador","Error",MessageBoxButtons.OK,MessageBoxIcon.Error,MessageBoxDefaultButton.Button1);
+				return;
+			}
 			if(radioNorm.Checked == true)
 			{
 				tipo = (String)this.comboValores.Items[this.comboValores.SelectedIndex];
@@ -1389,6 +1395,11 @@ namespace Electronica
 			// The digit colours are joined as text before parsing. For example, red and violet
 			// give "27", and a third digit of black gives "270". Bands one and two, and band four
 			// in 5-band mode, need a digit colour set first.
+			if(valor1 == "" || valor2 == "" || (comboBandas.SelectedIndex == 1 && valor3 == ""))
+			{
+				MessageBox.Show("Falta el color de una banda","Error",MessageBoxButtons.OK,MessageBoxIcon.Error,MessageBoxDefaultButton.Button1);
+				return;
+			}
 			valor = double.Parse(valor1+valor2+valor3);
 			//Multiplicador
 			if(this.bt3.BackColor == Color.Black)

@@ -61,6 +61,36 @@ namespace Electronica.Tests
 		}
 
 		/// <summary>
+		/// Presses the button, closes the message box that it shows and returns the box's title.
+		/// </summary>
+		private static String PulsarConAviso(Formulario formulario, String nombre)
+		{
+			String titulo = null;
+			EventHandler cerrar = (origen, argumentos) =>
+			{
+				foreach(Form caja in Application.OpenForms)
+				{
+					if(caja.Modal)
+					{
+						titulo = caja.Text;
+						caja.Close();
+						return;
+					}
+				}
+			};
+			Application.Idle += cerrar;
+			try
+			{
+				Pulsar(formulario, nombre);
+			}
+			finally
+			{
+				Application.Idle -= cerrar;
+			}
+			return titulo;
+		}
+
+		/// <summary>
 		/// Chooses a colour with its radio button, then puts it on a band with the band's button.
 		/// </summary>
 		private static void Banda(Formulario formulario, String color, String boton)
@@ -108,8 +138,11 @@ namespace Electronica.Tests
 			using(Formulario formulario = Abrir())
 			{
 				String coma = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-				Banda(formulario, "radRojo", "bt1");
+				Assert.Equal("Error", PulsarConAviso(formulario, "btCalcular"));
 				Banda(formulario, "radVioleta", "bt2");
+				Assert.Equal("Error", PulsarConAviso(formulario, "btCalcular"));
+				Assert.Equal("", Campo<Label>(formulario, "lbCantidad").Text);
+				Banda(formulario, "radRojo", "bt1");
 				Banda(formulario, "radNaranja", "bt3");
 				Banda(formulario, "radOro", "btT");
 				Pulsar(formulario, "btCalcular");
@@ -117,6 +150,7 @@ namespace Electronica.Tests
 				Assert.Equal("25" + coma + "65 KOhm", Campo<Label>(formulario, "lbMin").Text);
 				Assert.Equal("28" + coma + "35 KOhm", Campo<Label>(formulario, "lbMax").Text);
 				Campo<ComboBox>(formulario, "comboBandas").SelectedIndex = 1;
+				Assert.Equal("Error", PulsarConAviso(formulario, "btCalcular"));
 				Banda(formulario, "radAzul", "bt4");
 				Pulsar(formulario, "btCalcular");
 				Assert.Equal("276 KOhm ±5%", Campo<Label>(formulario, "lbCantidad").Text);
@@ -153,6 +187,7 @@ namespace Electronica.Tests
 			{
 				using(Formulario formulario = Abrir())
 				{
+					Assert.Equal("Error", PulsarConAviso(formulario, "btConvertir"));
 					Campo<ComboBox>(formulario, "comboTipo").SelectedItem = "Ceramico";
 					Campo<ComboBox>(formulario, "comboValores").SelectedItem = "2,2";
 					Campo<ComboBox>(formulario, "comboUnidad").SelectedItem = "nF";
