@@ -153,7 +153,9 @@ namespace Electronica
 					,"Carga de datos",MessageBoxButtons.OKCancel, MessageBoxIcon.Error,MessageBoxDefaultButton.Button1);
 				if(b == DialogResult.OK)
 				{
-					Application.Exit();
+					// The message loop has not started yet, so only ending the process stops the
+					// form from being shown.
+					Environment.Exit(0);
 				}
 				else
 				{
@@ -168,6 +170,17 @@ namespace Electronica
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
+			if(disposing)
+			{
+				if(conexion != null)
+				{
+					conexion.Close();
+				}
+				imageList1.Dispose();
+				imageList2.Dispose();
+				t.Dispose();
+				acerca.Dispose();
+			}
 			base.Dispose( disposing );
 		}
 
@@ -1624,6 +1637,7 @@ namespace Electronica
 				// ConstraintException.
 				tabla.Rows.Add(fila);
 			}
+			readTrans.Close();
 
 			// Marks the loaded rows as unchanged.
 			datos.AcceptChanges();
@@ -1632,7 +1646,12 @@ namespace Electronica
 
 		private void menuAcerca_Click(object sender, System.EventArgs e)
 		{
-			// A single Form2 instance is created with the form and shown again on each click.
+			// The Form2 instance is shown again on each click. Closing its window disposes it, so
+			// a new one takes its place then.
+			if(acerca.IsDisposed)
+			{
+				acerca = new Form2();
+			}
 			acerca.Show();
 		}
 
@@ -1678,7 +1697,11 @@ namespace Electronica
 		private void btVer_Click(object sender, System.EventArgs e)
 		{
 			// Passes both the package index and its text. comboCap's item order decides which
-			// index goes with which name.
+			// index goes with which name. A closed window is disposed and is made again.
+			if(t.IsDisposed)
+			{
+				t = new Transistor();
+			}
 			t.setImagen(comboCap.SelectedIndex,(String)comboCap.Items[comboCap.SelectedIndex]);
 			t.Show();
 		}

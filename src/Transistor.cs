@@ -21,6 +21,10 @@ namespace Electronica
 
         protected override void Dispose( bool disposing )
         {
+			if(disposing)
+			{
+				imageList1.Dispose();
+			}
 			base.Dispose( disposing );
         }
 

@@ -34,6 +34,11 @@ namespace eSQL
 			conexion.Open();
 		}
 
+		public void Close()
+		{
+			conexion.Close();
+		}
+
 		public SqlCommand CreateCommand()
 		{
 			return new SqlCommand(conexion.CreateCommand());
@@ -79,6 +84,11 @@ namespace eSQL
 		public bool Read()
 		{
 			return lector.Read();
+		}
+
+		public void Close()
+		{
+			lector.Close();
 		}
 
 		public String GetString(int i)

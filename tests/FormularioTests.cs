@@ -217,6 +217,11 @@ namespace Electronica.Tests
 				Assert.True(vista.Visible);
 				Assert.Equal("TO-220 AA", vista.Text);
 				Assert.NotNull(Campo<PictureBox>(vista, "pictureBox1").Image);
+				// Closing the window instead of tapping the image disposes it.
+				vista.Close();
+				Pulsar(formulario, "btVer");
+				vista = Campo<Transistor>(formulario, "t");
+				Assert.True(vista.Visible);
 				Pulsar(vista, "pictureBox1");
 				Assert.False(vista.Visible);
 			}
@@ -236,7 +241,9 @@ namespace Electronica.Tests
 				Assert.False(acerca.Visible);
 				menu.PerformClick();
 				Assert.True(acerca.Visible);
-				acerca.Hide();
+				acerca.Close();
+				menu.PerformClick();
+				Assert.True(Campo<Form2>(formulario, "acerca").Visible);
 			}
 		}
 	}
