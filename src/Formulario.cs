@@ -1614,7 +1614,7 @@ namespace Electronica
 			// Single quotes are doubled so the typed name stays inside the SQL literal. An empty
 			// name gives '%%', which lists every row.
 			sqlTrans.CommandText = "SELECT * FROM transistores WHERE nombre LIKE '%" + this.txtNombre.Text.Replace("'", "''") + "%';";
-			eSQL.SqlDataReader readTrans =  (eSQL.SqlDataReader)sqlTrans.ExecuteReader();
+			eSQL.SqlDataReader readTrans = sqlTrans.ExecuteReader();
 			// Old results are cleared first. vista wraps this same table, so the grid shows the
 			// new rows without a new view.
 			tabla.Rows.Clear();
