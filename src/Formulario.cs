@@ -973,7 +973,7 @@ namespace Electronica
 		private void btConvertir_Click(object sender, System.EventArgs e)
 		{
 			float valor = 0;
-			String tipo;
+			String textoValor;
 			// With no type chosen the value and unit lists are still empty.
 			if(radioNorm.Checked == true && this.comboTipo.SelectedIndex == -1)
 			{
@@ -982,10 +982,10 @@ namespace Electronica
 			}
 			if(radioNorm.Checked == true)
 			{
-				tipo = (String)this.comboValores.Items[this.comboValores.SelectedIndex];
+				textoValor = (String)this.comboValores.Items[this.comboValores.SelectedIndex];
 				// The list entries use a comma as decimal separator, so they are parsed with a
 				// culture that has one, whatever the machine's culture.
-				valor = float.Parse(tipo, new System.Globalization.CultureInfo("es-ES"));
+				valor = float.Parse(textoValor, new System.Globalization.CultureInfo("es-ES"));
 			}
 			else
 			{
@@ -1002,8 +1002,8 @@ namespace Electronica
 			}
 			// Each unit branch scales by powers of a thousand. Example: 4,7 nF gives 4700 pF,
 			// 0.0047 µF, about 4.7E-06 mF and about 4.7E-09 F.
-			String tipo2 = (String)this.comboUnidad.Items[this.comboUnidad.SelectedIndex];
-			if(tipo2.CompareTo("pF") == 0)
+			String unidad = (String)this.comboUnidad.Items[this.comboUnidad.SelectedIndex];
+			if(unidad.CompareTo("pF") == 0)
 			{
 				lbPico.Text = valor + " pF";
 				lbNano.Text = (valor / 1.0E3f)+ " nF";
@@ -1011,7 +1011,7 @@ namespace Electronica
 				lbMili.Text = (valor / 1.0E9f)+ " mF";
 				lbFaradio.Text = (valor / 1.0E12f)+ " F";
 			}
-			if(tipo2.CompareTo("nF") == 0)
+			if(unidad.CompareTo("nF") == 0)
 			{
 				lbPico.Text = (valor * 1.0E3f)+ " pF";
 				lbNano.Text = valor + " nF";
@@ -1019,7 +1019,7 @@ namespace Electronica
 				lbMili.Text = (valor / 1.0E6f)+ " mF";
 				lbFaradio.Text = (valor / 1.0E9f)+ " F";
 			}
-			if(tipo2.CompareTo("µF") == 0)
+			if(unidad.CompareTo("µF") == 0)
 			{
 				lbPico.Text = (valor * 1.0E6f)+ " pF";
 				lbNano.Text = (valor * 1.0E3f)+ " nF";
