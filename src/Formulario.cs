@@ -74,7 +74,7 @@ namespace Electronica
 		private System.Windows.Forms.ComboBox comboCap;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Button btVer;
-		private Transistor t = new Transistor();
+		private Transistor transistor = new Transistor();
 		private bool transistores = false;
 		private System.Windows.Forms.MenuItem menuSalir;
 
@@ -148,10 +148,10 @@ namespace Electronica
 			}
 			catch(Exception)
 			{
-				DialogResult b = MessageBox.Show("Error al abrir la base de datos de transistores.\nArranca el eSQL y luego abre la aplicacion de nuevo.\nPulsa aceptar para salir o cancelar " +
+				DialogResult respuesta = MessageBox.Show("Error al abrir la base de datos de transistores.\nArranca el eSQL y luego abre la aplicacion de nuevo.\nPulsa aceptar para salir o cancelar " +
 					"para deshabilitar la pestaña transistores."
 					,"Carga de datos",MessageBoxButtons.OKCancel, MessageBoxIcon.Error,MessageBoxDefaultButton.Button1);
-				if(b == DialogResult.OK)
+				if(respuesta == DialogResult.OK)
 				{
 					// The message loop has not started yet, so only ending the process stops the
 					// form from being shown.
@@ -178,7 +178,7 @@ namespace Electronica
 				}
 				imageList1.Dispose();
 				imageList2.Dispose();
-				t.Dispose();
+				transistor.Dispose();
 				acerca.Dispose();
 			}
 			base.Dispose( disposing );
@@ -1698,12 +1698,12 @@ namespace Electronica
 		{
 			// Passes both the package index and its text. comboCap's item order decides which
 			// index goes with which name. A closed window is disposed and is made again.
-			if(t.IsDisposed)
+			if(transistor.IsDisposed)
 			{
-				t = new Transistor();
+				transistor = new Transistor();
 			}
-			t.setImagen(comboCap.SelectedIndex,(String)comboCap.Items[comboCap.SelectedIndex]);
-			t.Show();
+			transistor.setImagen(comboCap.SelectedIndex,(String)comboCap.Items[comboCap.SelectedIndex]);
+			transistor.Show();
 		}
 
 	}

@@ -213,14 +213,14 @@ namespace Electronica.Tests
 			{
 				Campo<ComboBox>(formulario, "comboCap").SelectedItem = "TO-220 AA";
 				Pulsar(formulario, "btVer");
-				Transistor vista = Campo<Transistor>(formulario, "t");
+				Transistor vista = Campo<Transistor>(formulario, "transistor");
 				Assert.True(vista.Visible);
 				Assert.Equal("TO-220 AA", vista.Text);
 				Assert.NotNull(Campo<PictureBox>(vista, "pictureBox1").Image);
 				// Closing the window instead of tapping the image disposes it.
 				vista.Close();
 				Pulsar(formulario, "btVer");
-				vista = Campo<Transistor>(formulario, "t");
+				vista = Campo<Transistor>(formulario, "transistor");
 				Assert.True(vista.Visible);
 				Pulsar(vista, "pictureBox1");
 				Assert.False(vista.Visible);
