@@ -974,14 +974,14 @@ namespace Electronica
 		{
 			float valor = 0;
 			String textoValor;
-			// With no type chosen the value and unit lists are still empty.
-			if(radioNorm.Checked == true && this.comboTipo.SelectedIndex == -1)
-			{
-				MessageBox.Show("Elige antes el tipo de condensador","Error",MessageBoxButtons.OK,MessageBoxIcon.Error,MessageBoxDefaultButton.Button1);
-				return;
-			}
 			if(radioNorm.Checked == true)
 			{
+				// With no type chosen the value and unit lists are still empty.
+				if(this.comboTipo.SelectedIndex == -1)
+				{
+					MessageBox.Show("Elige antes el tipo de condensador","Error",MessageBoxButtons.OK,MessageBoxIcon.Error,MessageBoxDefaultButton.Button1);
+					return;
+				}
 				textoValor = (String)this.comboValores.Items[this.comboValores.SelectedIndex];
 				// The list entries use a comma as decimal separator, so they are parsed with a
 				// culture that has one, whatever the machine's culture.
